@@ -15,7 +15,7 @@ namespace SymeTro
 
             // Takes the first channel by the name at index 1. `as` yields null if the channel
             // lacks this interface.
-            Interface = (Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels).Item[(Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels).Name[1]] as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannelCorrectionsFrequency;
+            Interface = (Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels)[(Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels).Name[1]] as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannelCorrectionsFrequency;
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.TestCleanup]

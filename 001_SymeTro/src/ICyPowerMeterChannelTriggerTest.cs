@@ -17,7 +17,7 @@ namespace SymeTro
             // Channel names are indexed from 1, so this takes the first channel's name and fetches
             // that channel by name. If the channel object lacks the trigger interface, `as` yields
             // null and every test fails on first use.
-            Interface = (Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels).Item[(Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels).Name[1]] as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannelTrigger;
+            Interface = (Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels)[(Driver as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannels).Name[1]] as FENVIRIX.CyPowerMeter.Interop.ICyPowerMeterChannelTrigger;
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.TestCleanup]

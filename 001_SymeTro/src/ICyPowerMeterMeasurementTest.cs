@@ -554,14 +554,14 @@ namespace SymeTro
         public void FetchBuffer()
         {
             double[] a = Interface.FetchBuffer();
-            Assert.AreEqual(0, a);
+            Assert.AreEqual(0, a.Length);
         }
 
         [TestMethod()]
         public void ReadBuffer()
         {
             double[] a = Interface.ReadBuffer();
-            Assert.AreEqual(0, a);
+            Assert.AreEqual(0, a.Length);
         }
 
         [TestMethod()]

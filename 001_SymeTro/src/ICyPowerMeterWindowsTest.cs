@@ -53,7 +53,7 @@ namespace SymeTro
             {
                 // Each window is fetched by the name reported for its index. Only a non-null
                 // result is required.
-                object actual = Interface.Item[Interface.Name[i]];
+                object actual = Interface[Interface.Name[i]];
                 Microsoft.VisualStudio.TestTools.UnitTesting.Assert.IsNotNull(actual);
             }
         }

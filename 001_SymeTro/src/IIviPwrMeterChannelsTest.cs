@@ -57,7 +57,7 @@ namespace SymeTro
             // The index runs from 1 to Count inclusive because channel indexes are 1-based.
             for (int i = 1; i <= Interface.Count; i++)
             {
-                object value = Interface.get_Item(Interface.get_Name(i));
+                object value = Interface[Interface.get_Name(i)];
 
                 Assert.IsNotNull(value);
             }

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using CETC.CyPowerMeter.Interop;
+using FENVIRIX.CyPowerMeter.Interop;
 using Ivi.Driver.Interop;
 
 namespace CyPowerMeterCsConsoleApplication
@@ -21,7 +21,7 @@ namespace CyPowerMeterCsConsoleApplication
 
 			try
 			{
-				InitDriver(driver);
+				InitDriver(driver, args);
 				DoTest(driver);
 				ReadInstrumentErrors(driver);
 			}
@@ -52,9 +52,9 @@ namespace CyPowerMeterCsConsoleApplication
 			}
 		}
 
-		private static void InitDriver(CyPowerMeter driver)
+		private static void InitDriver(CyPowerMeter driver, string[] args)
 		{
-			string resource = @"TCPIP0::192.168.5.244::5025::SOCKET";
+			string resource = args.Length > 0 ? args[0] : @"TCPIP0::192.168.5.244::5025::SOCKET";
 			string idquery = "Cache=true, InterchangeCheck=false, QueryInstrStatus=true, RangeCheck=true, RecordCoercions=false, Simulate=false";
 			string reset = "DriverSetup= Model=CyPowerMeter, Trace=false";
 			// Both strings are joined into the option string. The two false arguments are the IVI
@@ -109,7 +109,7 @@ namespace CyPowerMeterCsConsoleApplication
 			// The file names and formats are paired by index, and the loop bound of 2 must match
 			// both arrays.
 			string[] csFileNames = { @"dump.bmp", @"dump.png" };
-			CyPowerMeterHCopyDataFormatEnum[] cppFormatNames = { CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatBmp, CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatPng0 };
+			CyPowerMeterHCopyDataFormatEnum[] cppFormatNames = { CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatBMP, CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatPNG };
 
 			for (int i = 0; i < 2; i++)
 			{
@@ -139,10 +139,10 @@ namespace CyPowerMeterCsConsoleApplication
 			System.Console.WriteLine("Channels.Item[\"A\"].Service.CalDate: {0}", driver.Channels["A"].Service.CalDate);
 			System.Console.WriteLine("Channels.Item[\"A\"].Service.CalPlace: {0}", driver.Channels["A"].Service.CalPlace);
 
-			driver.Measurements["1"].Units = CyPowerMeterMeasurementUnitsEnum.CyPowerMeterMeasurementUnitsW;
+			driver.Measurements["1"].Units = CyPowerMeterMeasurementUnitsEnum.CyPowerMeterMeasurementUnitsWatts;
 			System.Console.WriteLine("Measurements->Item[\"1\"]->Fetch: {0}", driver.Measurements["1"].Fetch(3000));
 
-			driver.Measurements["1"].Units = CyPowerMeterMeasurementUnitsEnum.CyPowerMeterMeasurementUnitsdBm;
+			driver.Measurements["1"].Units = CyPowerMeterMeasurementUnitsEnum.CyPowerMeterMeasurementUnitsDBM;
 			System.Console.WriteLine("Measurements->Item[\"1\"]->Fetch: {0}", driver.Measurements["1"].Measure(30000));
 
 			driver.Channels["A"].Zero();
