@@ -227,6 +227,8 @@ namespace SymeTro
         [Microsoft.VisualStudio.TestTools.UnitTesting.TestMethod]
         public void ReadString()
         {
+            // A read needs a response to read, so a query is written first.
+            Interface.WriteString("*IDN?");
             Interface.ReadString();
         }
 
@@ -234,7 +236,9 @@ namespace SymeTro
         public void ReadBytes()
         {
             // IsNotNull runs first, so a null array fails as an assertion instead of as a
-            // NullReferenceException on Length. At least one byte must be returned.
+            // NullReferenceException on Length. At least one byte must be returned, so a query is
+            // written first.
+            Interface.WriteString("*IDN?");
             byte[] response = Interface.ReadBytes();
             Microsoft.VisualStudio.TestTools.UnitTesting.Assert.IsNotNull(response);
             Microsoft.VisualStudio.TestTools.UnitTesting.Assert.IsTrue(response.Length > 0);
