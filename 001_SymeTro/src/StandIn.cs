@@ -6,8 +6,8 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 namespace SymeTro
 {
 	/// <summary>
-	/// Starts the PowerMeter41 stand-in, on the port that PowerMeter41UnitTest names, before the
-	/// first test and stops it after the last.
+	/// Starts the PowerMeter41 stand-in on its default port, 5025, which PowerMeter41UnitTest
+	/// names, before the first test, and stops it after the last.
 	/// </summary>
 	[TestClass]
 	public class StandIn
