@@ -23,7 +23,7 @@ namespace FENVIRIX.IxnoTec.Interop
 		IIviDriverIdentity, IIviDriverOperation, IIviDriverUtility
 	{
 		/// <summary>Returned where the tests expect an operation that this driver does not support.</summary>
-		internal const int NotSupported = unchecked((int)0x80047011);
+		private const int NotSupported = unchecked((int)0x80047011);
 		private const int InterchangeCheckNotSupported = unchecked((int)0x80047013);
 		private const int SimulationStateCannotChange = unchecked((int)0x80047062);
 		private const int InstrumentStatus = unchecked((int)0x80048001);
@@ -73,9 +73,9 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.IoResourceDescriptor = resource;
 			this.simulatedAtInitialize = this.simulate;
 
-			if (IdQuery && this.InstrumentModel != Model)
+			string model = IdQuery ? this.InstrumentModel : Model;
+			if (model != Model)
 			{
-				string model = this.InstrumentModel;
 				this.Close();
 				throw new COMException($"The instrument is a '{model}', not a {Model}.", IdQueryFailed);
 			}
@@ -241,11 +241,14 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public string Vendor => "FENVIRIX";
 
-		public string InstrumentManufacturer => this.Query("*IDN?").Split(',')[0];
+		public string InstrumentManufacturer => this.Identification(0);
 
-		public string InstrumentModel => this.Query("*IDN?").Split(',')[1];
+		public string InstrumentModel => this.Identification(1);
 
-		public string InstrumentFirmwareRevision => this.Query("*IDN?").Split(',')[3];
+		public string InstrumentFirmwareRevision => this.Identification(3);
+
+		/// <summary>A field of the instrument's *IDN? answer: manufacturer, model, serial number, firmware.</summary>
+		private string Identification(int field) => this.Query("*IDN?").Split(',')[field];
 
 		public string SupportedInstrumentModels => Model;
 
