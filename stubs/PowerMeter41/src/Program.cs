@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.IO.Hashing;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -183,24 +184,12 @@ namespace PowerMeter41
 			byte[] typeAndData = [.. Encoding.ASCII.GetBytes(type), .. data];
 			WriteBigEndian(output, (uint)data.Length);
 			output.Write(typeAndData);
-			WriteBigEndian(output, Crc32(typeAndData));
+			WriteBigEndian(output, Crc32.HashToUInt32(typeAndData));
 		}
 
 		static void WriteBigEndian(Stream output, uint value)
 		{
 			output.Write(new[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value });
-		}
-
-		static uint Crc32(byte[] data)
-		{
-			uint crc = 0xFFFFFFFF;
-			foreach (byte b in data)
-			{
-				crc ^= b;
-				for (int bit = 0; bit < 8; bit++)
-					crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
-			}
-			return ~crc;
 		}
 	}
 }
