@@ -434,9 +434,8 @@ namespace SymeTro
         {
             CyPowerMeterMeasurementModeEnum param_0 = CyPowerMeterMeasurementModeEnum.CyPowerMeterMeasurementModeSingle;
 
-            // Precondition: single mode must already hold CCDF, as SetMeasurementType writes it.
-            // This test sets nothing and MSTest does not fix test order, so the result depends on
-            // state already on the instrument.
+            // CCDF is written first, so the result does not depend on test order.
+            this.Interface.SetMeasurementType(param_0, CyPowerMeterMeasurementTypeEnum.CyPowerMeterMeasurementTypeCCDF);
             CyPowerMeterMeasurementTypeEnum v = this.Interface.GetMeasurementType(param_0);
 
             Assert.AreEqual(CyPowerMeterMeasurementTypeEnum.CyPowerMeterMeasurementTypeCCDF, v);

@@ -426,7 +426,7 @@ namespace SymeTro
         {
             double a = 0;
             int b = 0;
-            Interface.Measure(b);
+            a = Interface.Measure(b);
             Assert.AreEqual(0.0, a);
         }
 
@@ -479,7 +479,7 @@ namespace SymeTro
         {
             double a = 0;
             int b = 0;
-            Interface.Read(b);
+            a = Interface.Read(b);
             Assert.AreEqual(0.0, a);
         }
 
