@@ -31,6 +31,7 @@ namespace CyPowerMeterCsConsoleApplication
 				// readout.
 				System.Console.WriteLine("\nException Error:\n  " + ex.Message);
 			}
+			driver.Close();
 
 			System.Console.WriteLine("Done - Press Enter to Exit");
 			System.Console.ReadLine();
