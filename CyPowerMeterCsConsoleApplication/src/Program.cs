@@ -56,11 +56,11 @@ namespace CyPowerMeterCsConsoleApplication
 		private static void InitDriver(CyPowerMeter driver, string[] args)
 		{
 			string resource = args.Length > 0 ? args[0] : @"TCPIP0::192.168.5.244::5025::SOCKET";
-			string idquery = "Cache=true, InterchangeCheck=false, QueryInstrStatus=true, RangeCheck=true, RecordCoercions=false, Simulate=false";
-			string reset = "DriverSetup= Model=CyPowerMeter, Trace=false";
+			string options = "Cache=true, InterchangeCheck=false, QueryInstrStatus=true, RangeCheck=true, RecordCoercions=false, Simulate=false";
+			string driverSetup = "DriverSetup= Model=CyPowerMeter, Trace=false";
 			// Both strings are joined into the option string. The two false arguments are the IVI
 			// ID-query and reset flags, so the instrument is neither identified nor reset here.
-			driver.Initialize(resource, false, false, idquery + "," + reset);
+			driver.Initialize(resource, false, false, options + "," + driverSetup);
 			System.Console.WriteLine("InstrumentModel: {0}", driver.Identity.InstrumentModel);
 			System.Console.WriteLine("InstrumentFirmwareRevision: {0}", driver.Identity.InstrumentFirmwareRevision);
 			System.Console.WriteLine("InstrumentManufacturer: {0}", driver.Identity.InstrumentManufacturer);
@@ -68,17 +68,17 @@ namespace CyPowerMeterCsConsoleApplication
 
 		private static void DoTest(CyPowerMeter driver)
 		{
-			CyPowerMeterStatusRegisterEnum RegEnum = CyPowerMeterStatusRegisterEnum.CyPowerMeterOperation;
-			CyPowerMeterStatusSubRegisterEnum RegEnum2 = CyPowerMeterStatusSubRegisterEnum.CyPowerMeterConditionRegister;
+			CyPowerMeterStatusRegisterEnum statusRegister = CyPowerMeterStatusRegisterEnum.CyPowerMeterOperation;
+			CyPowerMeterStatusSubRegisterEnum subRegister = CyPowerMeterStatusSubRegisterEnum.CyPowerMeterConditionRegister;
 			int val1 = 0, val2 = 0;
 			string channel = "A";
 
 			// Read the condition register, write 0x7FFF (bits 0 to 14 set, 32767), read it back,
 			// then restore the original. val2 shows which of those bits the register keeps.
-			val1 = driver.Status.get_Register(RegEnum, RegEnum2);
-			driver.Status.set_Register(RegEnum, RegEnum2, 0x7FFF);
-			val2 = driver.Status.get_Register(RegEnum, RegEnum2);
-			driver.Status.set_Register(RegEnum, RegEnum2, val1);		// set back to original value
+			val1 = driver.Status.get_Register(statusRegister, subRegister);
+			driver.Status.set_Register(statusRegister, subRegister, 0x7FFF);
+			val2 = driver.Status.get_Register(statusRegister, subRegister);
+			driver.Status.set_Register(statusRegister, subRegister, val1);		// set back to original value
 			System.Console.WriteLine("Status.Register: {0},{1}", val1, val2);
 
 			driver.Display.Windows["Upper"].Configure(CyPowerMeterWindowFormatEnum.CyPowerMeterWindowFormatIInterpolation, CyPowerMeterWindowMeasurementEnum.CyPowerMeterWindowMeasurementChannel);
@@ -103,25 +103,25 @@ namespace CyPowerMeterCsConsoleApplication
 				System.Console.WriteLine(@"Channels.Item[""X""].TimeGates.Item[""Gate1""].GetGatingType: {0}", driver.Channels[channel].TimeGates["Gate1"].GetGatingType);
 
 			}
-			val1 = driver.Status.get_Register(RegEnum, RegEnum2);
+			val1 = driver.Status.get_Register(statusRegister, subRegister);
 
 			var dataFormat = driver.Display.HCopy.DataFormat;
 			byte[] screenDump;
-			// The file names and formats are paired by index, and the loop bound of 2 must match
-			// both arrays.
-			string[] csFileNames = { @"dump.bmp", @"dump.png" };
-			CyPowerMeterHCopyDataFormatEnum[] cppFormatNames = { CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatBMP, CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatPNG };
+			// The file names and formats are paired by index, so both arrays must be the same
+			// length.
+			string[] fileNames = { @"dump.bmp", @"dump.png" };
+			CyPowerMeterHCopyDataFormatEnum[] dataFormats = { CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatBMP, CyPowerMeterHCopyDataFormatEnum.CyPowerMeterHCopyDataFormatPNG };
 
-			for (int i = 0; i < 2; i++)
+			for (int i = 0; i < fileNames.Length; i++)
 			{
-				dataFormat = cppFormatNames[i];
+				dataFormat = dataFormats[i];
 				// The format is set before each capture so that the bytes written match the file's
 				// extension.
 				driver.Display.HCopy.DataFormat = dataFormat;
 				screenDump = driver.Display.HCopy.GetScreenDump();
 				System.Console.WriteLine("Display.HCopy.GetScreenDump(): {0}", screenDump.Length);
 				// FileMode.Create overwrites any earlier capture in the working directory.
-				using (FileStream fs = new FileStream(csFileNames[i], FileMode.Create))
+				using (FileStream fs = new FileStream(fileNames[i], FileMode.Create))
 				{
 					fs.Write(screenDump, 0, screenDump.Length);
 				}
