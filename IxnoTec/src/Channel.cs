@@ -65,13 +65,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		bool IIviPwrMeterChannel.Enabled
 		{
-			get => this.B("ENAB");
+			get => this.QueryBool("ENAB");
 			set => this.Send("ENAB", value);
 		}
 
 		public double ExpectedFrequency
 		{
-			get => this.D("FREQ");
+			get => this.QueryDouble("FREQ");
 			set => this.Send("FREQ", value);
 		}
 
@@ -93,13 +93,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public CyPowerMeterChannelZeroTypeEnum ZeroType
 		{
-			get => this.E<CyPowerMeterChannelZeroTypeEnum>("CAL:ZERO:TYPE");
+			get => this.QueryEnum<CyPowerMeterChannelZeroTypeEnum>("CAL:ZERO:TYPE");
 			set => this.Send("CAL:ZERO:TYPE", value);
 		}
 
 		public CyPowerMeterChannelZeroAutoEnum AutoZeroEnable
 		{
-			get => this.E<CyPowerMeterChannelZeroAutoEnum>("CAL:ZERO:AUTO");
+			get => this.QueryEnum<CyPowerMeterChannelZeroAutoEnum>("CAL:ZERO:AUTO");
 			set => this.Send("CAL:ZERO:AUTO", value);
 		}
 
@@ -115,13 +115,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public CyPowerMeterChannelVideoBandwidthEnum VideoBandwidth
 		{
-			get => this.E<CyPowerMeterChannelVideoBandwidthEnum>("BAND:VID");
+			get => this.QueryEnum<CyPowerMeterChannelVideoBandwidthEnum>("BAND:VID");
 			set => this.Send("BAND:VID", value);
 		}
 
 		public bool VideoBandwidthEnabled
 		{
-			get => this.B("BAND:VID:STAT");
+			get => this.QueryBool("BAND:VID:STAT");
 			set => this.Send("BAND:VID:STAT", value);
 		}
 
@@ -133,25 +133,25 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public int BufferSize
 		{
-			get => this.I("BUFF:SIZE");
+			get => this.QueryInt("BUFF:SIZE");
 			set => this.Send("BUFF:SIZE", value);
 		}
 
 		public CyPowerMeterMeasurementRateEnum MeasurementRate
 		{
-			get => this.E<CyPowerMeterMeasurementRateEnum>("MRAT");
+			get => this.QueryEnum<CyPowerMeterMeasurementRateEnum>("MRAT");
 			set => this.Send("MRAT", value);
 		}
 
 		public CyPowerMeterSensorModeEnum SensorMode
 		{
-			get => this.E<CyPowerMeterSensorModeEnum>("DET:MODE");
+			get => this.QueryEnum<CyPowerMeterSensorModeEnum>("DET:MODE");
 			set => this.Send("DET:MODE", value);
 		}
 
 		public double Aperture
 		{
-			get => this.D("APER");
+			get => this.QueryDouble("APER");
 			set => this.Send("APER", value);
 		}
 
@@ -162,7 +162,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool ApertureAuto
 		{
-			get => this.B("APER:AUTO");
+			get => this.QueryBool("APER:AUTO");
 			set => this.Send("APER:AUTO", value);
 		}
 
@@ -171,11 +171,11 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send($"MODE{(int)Mode}:TYPE", Type);
 		}
 
-		public CyPowerMeterMeasurementTypeEnum GetMeasurementType(CyPowerMeterMeasurementModeEnum Mode) => this.E<CyPowerMeterMeasurementTypeEnum>($"MODE{(int)Mode}:TYPE");
+		public CyPowerMeterMeasurementTypeEnum GetMeasurementType(CyPowerMeterMeasurementModeEnum Mode) => this.QueryEnum<CyPowerMeterMeasurementTypeEnum>($"MODE{(int)Mode}:TYPE");
 
 		public CyPowerMeterMeasurementTiltUnitEnum TiltUnit
 		{
-			get => this.E<CyPowerMeterMeasurementTiltUnitEnum>("TILT:UNIT");
+			get => this.QueryEnum<CyPowerMeterMeasurementTiltUnitEnum>("TILT:UNIT");
 			set => this.Send("TILT:UNIT", value);
 		}
 
@@ -185,7 +185,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool AutoRangeEnabled
 		{
-			get => this.B("RANG:AUTO");
+			get => this.QueryBool("RANG:AUTO");
 			set => this.Send("RANG:AUTO", value);
 		}
 
@@ -203,13 +203,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		double IIviPwrMeterRange.Lower
 		{
-			get => this.D("RANG:LOW");
+			get => this.QueryDouble("RANG:LOW");
 			set => this.Send("RANG:LOW", value);
 		}
 
 		double IIviPwrMeterRange.Upper
 		{
-			get => this.D("RANG:UPP");
+			get => this.QueryDouble("RANG:UPP");
 			set => this.Send("RANG:UPP", value);
 		}
 
@@ -225,25 +225,25 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public int Count
 		{
-			get => this.I("AVER:COUN");
+			get => this.QueryInt("AVER:COUN");
 			set => this.Send("AVER:COUN", value);
 		}
 
 		bool IIviPwrMeterAveraging.AutoEnabled
 		{
-			get => this.B("AVER:COUN:AUTO");
+			get => this.QueryBool("AVER:COUN:AUTO");
 			set => this.Send("AVER:COUN:AUTO", value);
 		}
 
 		bool IIxnoTecChannelAveraging.Enabled
 		{
-			get => this.B("AVER:STAT");
+			get => this.QueryBool("AVER:STAT");
 			set => this.Send("AVER:STAT", value);
 		}
 
 		public IxnoTecAveragingModeEnum Mode
 		{
-			get => this.E<IxnoTecAveragingModeEnum>("AVER:MODE");
+			get => this.QueryEnum<IxnoTecAveragingModeEnum>("AVER:MODE");
 			set => this.Send("AVER:MODE", value);
 		}
 
@@ -255,19 +255,19 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool StepDetection
 		{
-			get => this.B("AVER:SDET");
+			get => this.QueryBool("AVER:SDET");
 			set => this.Send("AVER:SDET", value);
 		}
 
 		public int VideoAveragingCount
 		{
-			get => this.I("AVER:VID:COUN");
+			get => this.QueryInt("AVER:VID:COUN");
 			set => this.Send("AVER:VID:COUN", value);
 		}
 
 		public bool VideoAveragingEnabled
 		{
-			get => this.B("AVER:VID:STAT");
+			get => this.QueryBool("AVER:VID:STAT");
 			set => this.Send("AVER:VID:STAT", value);
 		}
 
@@ -288,13 +288,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public double Offset
 		{
-			get => this.D("CORR:OFFS");
+			get => this.QueryDouble("CORR:OFFS");
 			set => this.Send("CORR:OFFS", value);
 		}
 
 		public bool OffsetEnabled
 		{
-			get => this.B("CORR:OFFS:STAT");
+			get => this.QueryBool("CORR:OFFS:STAT");
 			set => this.Send("CORR:OFFS:STAT", value);
 		}
 
@@ -307,13 +307,13 @@ namespace FENVIRIX.IxnoTec.Interop
 		/// <summary>Whether duty-cycle correction is on.</summary>
 		public bool Enabled
 		{
-			get => this.B("CORR:DCYC:STAT");
+			get => this.QueryBool("CORR:DCYC:STAT");
 			set => this.Send("CORR:DCYC:STAT", value);
 		}
 
 		public double DutyCycle
 		{
-			get => this.D("CORR:DCYC");
+			get => this.QueryDouble("CORR:DCYC");
 			set => this.Send("CORR:DCYC", value);
 		}
 
@@ -334,23 +334,23 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("CORR:FDOT:CONF", IsFromFile, FreqDepOffsetTable);
 		}
 
-		double IIxnoTecChannelCorrectionsFrequency.Offset => this.D("CORR:FDOT:OFFS");
+		double IIxnoTecChannelCorrectionsFrequency.Offset => this.QueryDouble("CORR:FDOT:OFFS");
 
 		public string OffsetTable
 		{
-			get => this.S("CORR:FDOT");
+			get => this.QueryString("CORR:FDOT");
 			set => this.Send("CORR:FDOT", value);
 		}
 
 		public bool OffsetTableEnabled
 		{
-			get => this.B("CORR:FDOT:STAT");
+			get => this.QueryBool("CORR:FDOT:STAT");
 			set => this.Send("CORR:FDOT:STAT", value);
 		}
 
 		public CyPowerMeterMeasurementRatioUnitsEnum OffsetUnit
 		{
-			get => this.E<CyPowerMeterMeasurementRatioUnitsEnum>("CORR:FDOT:UNIT");
+			get => this.QueryEnum<CyPowerMeterMeasurementRatioUnitsEnum>("CORR:FDOT:UNIT");
 			set => this.Send("CORR:FDOT:UNIT", value);
 		}
 
@@ -358,29 +358,29 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		#region Service
 
-		public string CalDate => this.S("SERV:CDAT");
+		public string CalDate => this.QueryString("SERV:CDAT");
 
-		public string CalPlace => this.S("SERV:CPL");
+		public string CalPlace => this.QueryString("SERV:CPL");
 
-		public double FreqMax => this.D("SERV:FMAX");
+		public double FreqMax => this.QueryDouble("SERV:FMAX");
 
-		public double FreqMin => this.D("SERV:FMIN");
+		public double FreqMin => this.QueryDouble("SERV:FMIN");
 
-		public string SensorType => this.S("SERV:TYPE");
+		public string SensorType => this.QueryString("SERV:TYPE");
 
-		public string SerialNo => this.S("SERV:SNUM");
+		public string SerialNo => this.QueryString("SERV:SNUM");
 
-		public bool IsPeakSensor() => this.B("SERV:PEAK");
+		public bool IsPeakSensor() => this.QueryBool("SERV:PEAK");
 
-		public bool IsCwSensor() => this.B("SERV:CW");
+		public bool IsCwSensor() => this.QueryBool("SERV:CW");
 
-		public double MaxAvgPower => this.D("SERV:MAXA");
+		public double MaxAvgPower => this.QueryDouble("SERV:MAXA");
 
-		public double MaxPeakPower => this.D("SERV:MAXP");
+		public double MaxPeakPower => this.QueryDouble("SERV:MAXP");
 
-		public double MaxUsablePower => this.D("SERV:MAXU");
+		public double MaxUsablePower => this.QueryDouble("SERV:MAXU");
 
-		public double MinUsablePower => this.D("SERV:MINU");
+		public double MinUsablePower => this.QueryDouble("SERV:MINU");
 
 		#endregion
 
@@ -388,19 +388,19 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public CyPowerMeterTriggerSourceEnum Source
 		{
-			get => this.E<CyPowerMeterTriggerSourceEnum>("TRIG:SOUR");
+			get => this.QueryEnum<CyPowerMeterTriggerSourceEnum>("TRIG:SOUR");
 			set => this.Send("TRIG:SOUR", value);
 		}
 
 		public bool ContinuousEnabled
 		{
-			get => this.B("INIT:CONT");
+			get => this.QueryBool("INIT:CONT");
 			set => this.Send("INIT:CONT", value);
 		}
 
 		public CyPowerMeterTriggerContinuousEnum InitContinuousAll
 		{
-			get => this.E<CyPowerMeterTriggerContinuousEnum>("INIT:CONT:ALL");
+			get => this.QueryEnum<CyPowerMeterTriggerContinuousEnum>("INIT:CONT:ALL");
 			set => this.Send("INIT:CONT:ALL", value);
 		}
 
@@ -413,31 +413,31 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool TriggerCycle
 		{
-			get => this.B("TRIG:CYCL");
+			get => this.QueryBool("TRIG:CYCL");
 			set => this.Send("TRIG:CYCL", value);
 		}
 
 		public bool AutoDelayEnabled
 		{
-			get => this.B("TRIG:DEL:AUTO");
+			get => this.QueryBool("TRIG:DEL:AUTO");
 			set => this.Send("TRIG:DEL:AUTO", value);
 		}
 
 		int ICyPowerMeterChannelTrigger.Count
 		{
-			get => this.I("TRIG:COUN");
+			get => this.QueryInt("TRIG:COUN");
 			set => this.Send("TRIG:COUN", value);
 		}
 
 		public CyPowerMeterChannelInputImpedanceEnum InputImpedance
 		{
-			get => this.E<CyPowerMeterChannelInputImpedanceEnum>("TRIG:IMP");
+			get => this.QueryEnum<CyPowerMeterChannelInputImpedanceEnum>("TRIG:IMP");
 			set => this.Send("TRIG:IMP", value);
 		}
 
 		public double QualifierTime
 		{
-			get => this.D("TRIG:QUAL");
+			get => this.QueryDouble("TRIG:QUAL");
 			set => this.Send("TRIG:QUAL", value);
 		}
 
@@ -477,37 +477,37 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		bool ICyPowerMeterChannelTrace.Enabled
 		{
-			get => this.B("TRAC:STAT");
+			get => this.QueryBool("TRAC:STAT");
 			set => this.Send("TRAC:STAT", value);
 		}
 
 		public double Start
 		{
-			get => this.D("TRAC:STAR");
+			get => this.QueryDouble("TRAC:STAR");
 			set => this.Send("TRAC:STAR", value);
 		}
 
 		public double Length
 		{
-			get => this.D("TRAC:LENG");
+			get => this.QueryDouble("TRAC:LENG");
 			set => this.Send("TRAC:LENG", value);
 		}
 
 		public double Lower
 		{
-			get => this.D("TRAC:LOW");
+			get => this.QueryDouble("TRAC:LOW");
 			set => this.Send("TRAC:LOW", value);
 		}
 
 		public double Upper
 		{
-			get => this.D("TRAC:UPP");
+			get => this.QueryDouble("TRAC:UPP");
 			set => this.Send("TRAC:UPP", value);
 		}
 
 		public CyPowerMeterTraceUnitEnum Unit
 		{
-			get => this.E<CyPowerMeterTraceUnitEnum>("TRAC:UNIT");
+			get => this.QueryEnum<CyPowerMeterTraceUnitEnum>("TRAC:UNIT");
 			set => this.Send("TRAC:UNIT", value);
 		}
 
@@ -519,7 +519,7 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Unit = Unit;
 		}
 
-		public double get_Scale(CyPowerMeterTraceScaleEnum Division) => this.D($"TRAC:DIV{(int)Division}:SCAL");
+		public double get_Scale(CyPowerMeterTraceScaleEnum Division) => this.QueryDouble($"TRAC:DIV{(int)Division}:SCAL");
 
 		public void set_Scale(CyPowerMeterTraceScaleEnum Division, double value)
 		{
@@ -531,33 +531,33 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("TRAC:AUTO");
 		}
 
-		public double[] GetTrace(CyPowerMeterTraceResolutionEnum Resolution) => this.A("TRAC:DATA", Resolution);
+		public double[] GetTrace(CyPowerMeterTraceResolutionEnum Resolution) => this.QueryList("TRAC:DATA", Resolution);
 
-		public double[] GetInstances(double Level) => this.A("TRAC:INST", Level);
+		public double[] GetInstances(double Level) => this.QueryList("TRAC:INST", Level);
 
-		public double GetReferencePowerLevel(double Level) => this.D("TRAC:REFL", Level);
+		public double GetReferencePowerLevel(double Level) => this.QueryDouble("TRAC:REFL", Level);
 
 		#endregion
 
 		#region Pulse
 
-		public double get_DutyCycle(IxnoTecChannelPulseEnum Pulse) => this.D("PULS:DCYC", Pulse);
+		public double get_DutyCycle(IxnoTecChannelPulseEnum Pulse) => this.QueryDouble("PULS:DCYC", Pulse);
 
-		public double get_Duration(IxnoTecChannelPulseEnum Pulse) => this.D("PULS:DUR", Pulse);
+		public double get_Duration(IxnoTecChannelPulseEnum Pulse) => this.QueryDouble("PULS:DUR", Pulse);
 
-		public double get_Frequency(IxnoTecChannelPulseEnum Pulse) => this.D("PULS:FREQ", Pulse);
+		public double get_Frequency(IxnoTecChannelPulseEnum Pulse) => this.QueryDouble("PULS:FREQ", Pulse);
 
-		public double get_Period(IxnoTecChannelPulseEnum Pulse) => this.D("PULS:PER", Pulse);
+		public double get_Period(IxnoTecChannelPulseEnum Pulse) => this.QueryDouble("PULS:PER", Pulse);
 
-		public double get_Separation(IxnoTecChannelPulseEnum Pulse) => this.D("PULS:SEP", Pulse);
+		public double get_Separation(IxnoTecChannelPulseEnum Pulse) => this.QueryDouble("PULS:SEP", Pulse);
 
-		public double get_TransitionNegativeDuration(IxnoTecChannelTransitionEnum Transition) => this.D("TRAN:NEG:DUR", Transition);
+		public double get_TransitionNegativeDuration(IxnoTecChannelTransitionEnum Transition) => this.QueryDouble("TRAN:NEG:DUR", Transition);
 
-		public double get_TransitionNegativeOccurrence(IxnoTecChannelTransitionEnum Transition) => this.D("TRAN:NEG:OCC", Transition);
+		public double get_TransitionNegativeOccurrence(IxnoTecChannelTransitionEnum Transition) => this.QueryDouble("TRAN:NEG:OCC", Transition);
 
-		public double get_TransitionPositiveDuration(IxnoTecChannelTransitionEnum Transition) => this.D("TRAN:POS:DUR", Transition);
+		public double get_TransitionPositiveDuration(IxnoTecChannelTransitionEnum Transition) => this.QueryDouble("TRAN:POS:DUR", Transition);
 
-		public double get_TransitionPositiveOccurrence(IxnoTecChannelTransitionEnum Transition) => this.D("TRAN:POS:OCC", Transition);
+		public double get_TransitionPositiveOccurrence(IxnoTecChannelTransitionEnum Transition) => this.QueryDouble("TRAN:POS:OCC", Transition);
 
 		public double GetDutyCycleEx(IxnoTecChannelPulseEnum Pulse) => this.get_DutyCycle(Pulse);
 
@@ -579,7 +579,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public double DurationReference
 		{
-			get => this.D("PULS:DREF");
+			get => this.QueryDouble("PULS:DREF");
 			set => this.Send("PULS:DREF", value);
 		}
 
@@ -588,7 +588,7 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("PULS:DREF:DEF");
 		}
 
-		public double[] GetTransitionReferences() => this.A("TRAN:REF");
+		public double[] GetTransitionReferences() => this.QueryList("TRAN:REF");
 
 		public void SetTransitionReferences(ref double[] References)
 		{
@@ -606,37 +606,37 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool Continuous
 		{
-			get => this.B("STAT:CCDF:CONT");
+			get => this.QueryBool("STAT:CCDF:CONT");
 			set => this.Send("STAT:CCDF:CONT", value);
 		}
 
 		public double Max
 		{
-			get => this.D("STAT:CCDF:MAX");
+			get => this.QueryDouble("STAT:CCDF:MAX");
 			set => this.Send("STAT:CCDF:MAX", value);
 		}
 
 		public double CumulativeCount
 		{
-			get => this.D("STAT:CCDF:COUN");
+			get => this.QueryDouble("STAT:CCDF:COUN");
 			set => this.Send("STAT:CCDF:COUN", value);
 		}
 
 		public bool TraceEnabled
 		{
-			get => this.B("STAT:CCDF:TRAC");
+			get => this.QueryBool("STAT:CCDF:TRAC");
 			set => this.Send("STAT:CCDF:TRAC", value);
 		}
 
 		public bool GaussianTraceState
 		{
-			get => this.B("STAT:CCDF:GAUS");
+			get => this.QueryBool("STAT:CCDF:GAUS");
 			set => this.Send("STAT:CCDF:GAUS", value);
 		}
 
 		public bool ReferenceTraceState
 		{
-			get => this.B("STAT:CCDF:REF");
+			get => this.QueryBool("STAT:CCDF:REF");
 			set => this.Send("STAT:CCDF:REF", value);
 		}
 
@@ -647,42 +647,42 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("STAT:CCDF:REF:SAVE");
 		}
 
-		public double get_Power(double Probability) => this.D("STAT:CCDF:POW", Probability);
+		public double get_Power(double Probability) => this.QueryDouble("STAT:CCDF:POW", Probability);
 
-		public double get_Probability(double Power) => this.D("STAT:CCDF:PROB", Power);
+		public double get_Probability(double Power) => this.QueryDouble("STAT:CCDF:PROB", Power);
 
-		public double[] GetData() => this.A("STAT:CCDF:DATA");
+		public double[] GetData() => this.QueryList("STAT:CCDF:DATA");
 
-		public double[] GetTable() => this.A("STAT:CCDF:TABL");
+		public double[] GetTable() => this.QueryList("STAT:CCDF:TABL");
 
-		public double[] GetReferenceTraceData() => this.A("STAT:CCDF:REF:DATA");
+		public double[] GetReferenceTraceData() => this.QueryList("STAT:CCDF:REF:DATA");
 
-		public double AvgPower => this.D("STAT:CCDF:AVG");
+		public double AvgPower => this.QueryDouble("STAT:CCDF:AVG");
 
-		public double PeakPower => this.D("STAT:CCDF:PEAK");
+		public double PeakPower => this.QueryDouble("STAT:CCDF:PEAK");
 
-		public double PeakToAveragePower => this.D("STAT:CCDF:PTA");
+		public double PeakToAveragePower => this.QueryDouble("STAT:CCDF:PTA");
 
-		public double ChannelPeakPower => this.D("STAT:CCDF:CHAN:PEAK");
+		public double ChannelPeakPower => this.QueryDouble("STAT:CCDF:CHAN:PEAK");
 
-		public double RefTraceAvgPower => this.D("STAT:CCDF:REF:AVG");
+		public double RefTraceAvgPower => this.QueryDouble("STAT:CCDF:REF:AVG");
 
-		public double RefTracePeakPower => this.D("STAT:CCDF:REF:PEAK");
+		public double RefTracePeakPower => this.QueryDouble("STAT:CCDF:REF:PEAK");
 
-		public double RefTracePeakToAveragePower => this.D("STAT:CCDF:REF:PTA");
+		public double RefTracePeakToAveragePower => this.QueryDouble("STAT:CCDF:REF:PTA");
 
-		public double RefTraceChannelPeakPower => this.D("STAT:CCDF:REF:CHAN:PEAK");
+		public double RefTraceChannelPeakPower => this.QueryDouble("STAT:CCDF:REF:CHAN:PEAK");
 
 		public void GetDeltaMarker(ref double DeltaX, ref double DeltaY)
 		{
-			double[] delta = this.A("STAT:CCDF:MARK:DELT");
+			double[] delta = this.QueryList("STAT:CCDF:MARK:DELT");
 			DeltaX = delta[0];
 			DeltaY = delta[1];
 		}
 
 		public void GetMarkerData(CyPowerMeterMarkerReferenceEnum Marker, ref double X, ref double Y)
 		{
-			double[] position = this.A("STAT:CCDF:MARK:DATA", Marker);
+			double[] position = this.QueryList("STAT:CCDF:MARK:DATA", Marker);
 			X = position[0];
 			Y = position[1];
 		}
@@ -718,61 +718,61 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool Enable
 		{
-			get => this.B("LIST:STAT");
+			get => this.QueryBool("LIST:STAT");
 			set => this.Send("LIST:STAT", value);
 		}
 
 		public double Interval
 		{
-			get => this.D("LIST:INT");
+			get => this.QueryDouble("LIST:INT");
 			set => this.Send("LIST:INT", value);
 		}
 
 		double IIxnoTecChannelList.Offset
 		{
-			get => this.D("LIST:OFFS");
+			get => this.QueryDouble("LIST:OFFS");
 			set => this.Send("LIST:OFFS", value);
 		}
 
 		public int Points
 		{
-			get => this.I("LIST:POIN");
+			get => this.QueryInt("LIST:POIN");
 			set => this.Send("LIST:POIN", value);
 		}
 
 		public int SlotCount
 		{
-			get => this.I("LIST:SLOT:COUN");
+			get => this.QueryInt("LIST:SLOT:COUN");
 			set => this.Send("LIST:SLOT:COUN", value);
 		}
 
 		public double SlotDuration
 		{
-			get => this.D("LIST:SLOT:DUR");
+			get => this.QueryDouble("LIST:SLOT:DUR");
 			set => this.Send("LIST:SLOT:DUR", value);
 		}
 
 		public double StartTimeSlot
 		{
-			get => this.D("LIST:SLOT:STAR");
+			get => this.QueryDouble("LIST:SLOT:STAR");
 			set => this.Send("LIST:SLOT:STAR", value);
 		}
 
 		public double EndTimeSlot
 		{
-			get => this.D("LIST:SLOT:END");
+			get => this.QueryDouble("LIST:SLOT:END");
 			set => this.Send("LIST:SLOT:END", value);
 		}
 
 		public double StartFrequency
 		{
-			get => this.D("LIST:FREQ:STAR");
+			get => this.QueryDouble("LIST:FREQ:STAR");
 			set => this.Send("LIST:FREQ:STAR", value);
 		}
 
 		public double StopFrequency
 		{
-			get => this.D("LIST:FREQ:STOP");
+			get => this.QueryDouble("LIST:FREQ:STOP");
 			set => this.Send("LIST:FREQ:STOP", value);
 		}
 

@@ -26,7 +26,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		ICyPowerMeterMeasurement IIxnoTecMeasurements.this[string Name] => this.measurements.Single(measurement => measurement.Name == Name);
 
-		public bool IsOperationComplete() => this.B("*OPC");
+		public bool IsOperationComplete() => this.QueryBool("*OPC");
 
 		#endregion
 
@@ -36,7 +36,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		IxnoTecDisplayFormatEnum IIxnoTecDisplay.Format
 		{
-			get => this.E<IxnoTecDisplayFormatEnum>("DISP:FORM");
+			get => this.QueryEnum<IxnoTecDisplayFormatEnum>("DISP:FORM");
 			set => this.Send("DISP:FORM", value);
 		}
 
@@ -55,7 +55,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		CyPowerMeterHCopyDataFormatEnum IIxnoTecDisplayHCopy.DataFormat
 		{
-			get => this.E<CyPowerMeterHCopyDataFormatEnum>("HCOP:FORM");
+			get => this.QueryEnum<CyPowerMeterHCopyDataFormatEnum>("HCOP:FORM");
 			set => this.Send("HCOP:FORM", value);
 		}
 
@@ -76,7 +76,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public IIxnoTecFrequencyOffsetTable FrequencyOffsetTable => this;
 
-		public string get_SelectedTable(int Channel) => this.S($"FOT{Channel}:SEL");
+		public string get_SelectedTable(int Channel) => this.QueryString($"FOT{Channel}:SEL");
 
 		public void set_SelectedTable(int Channel, string value)
 		{
@@ -99,23 +99,23 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("FOT:OFFS", Offsets);
 		}
 
-		public double[] GetOffsets() => this.A("FOT:OFFS");
+		public double[] GetOffsets() => this.QueryList("FOT:OFFS");
 
-		public double CurrentOffset => this.D("FOT:CURR");
+		public double CurrentOffset => this.QueryDouble("FOT:CURR");
 
 		public void SetFrequencies(ref double[] Frequencies, int Index)
 		{
 			this.Send($"FOT{Index}:FREQ", Frequencies);
 		}
 
-		public double[] GetFrequencies(int Index) => this.A($"FOT{Index}:FREQ");
+		public double[] GetFrequencies(int Index) => this.QueryList($"FOT{Index}:FREQ");
 
 		public void SetGain(int Channel, ref double[] NewGainArray)
 		{
 			this.Send($"FOT{Channel}:GAIN", NewGainArray);
 		}
 
-		public double[] GetGain(int Channel) => this.A($"FOT{Channel}:GAIN");
+		public double[] GetGain(int Channel) => this.QueryList($"FOT{Channel}:GAIN");
 
 		public int get_FreqCount(int Channel) => this.GetFrequencies(Channel).Length;
 
@@ -146,7 +146,7 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("STAT:PRES");
 		}
 
-		public int get_Register(IxnoTecStatusRegisterEnum StatusRegister, IxnoTecStatusSubRegisterEnum SubRegister) => this.I($"STAT:REG{(int)StatusRegister}:SUB{(int)SubRegister}");
+		public int get_Register(IxnoTecStatusRegisterEnum StatusRegister, IxnoTecStatusSubRegisterEnum SubRegister) => this.QueryInt($"STAT:REG{(int)StatusRegister}:SUB{(int)SubRegister}");
 
 		public void set_Register(IxnoTecStatusRegisterEnum StatusRegister, IxnoTecStatusSubRegisterEnum SubRegister, int value)
 		{
@@ -160,7 +160,7 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.set_Register((IxnoTecStatusRegisterEnum)StatusRegister, (IxnoTecStatusSubRegisterEnum)SubRegister, value);
 		}
 
-		public int SerialPoll => this.I("*STB");
+		public int SerialPoll => this.QueryInt("*STB");
 
 		#endregion
 
@@ -170,13 +170,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public IxnoTecByteOrderEnum ByteOrder
 		{
-			get => this.E<IxnoTecByteOrderEnum>("FORM:BORD");
+			get => this.QueryEnum<IxnoTecByteOrderEnum>("FORM:BORD");
 			set => this.Send("FORM:BORD", value);
 		}
 
 		public IxnoTecDataFormatEnum DataFormat
 		{
-			get => this.E<IxnoTecDataFormatEnum>("FORM:DATA");
+			get => this.QueryEnum<IxnoTecDataFormatEnum>("FORM:DATA");
 			set => this.Send("FORM:DATA", value);
 		}
 
@@ -188,37 +188,37 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool AutoLevelEnabled
 		{
-			get => this.B("TRIG:LEV:AUTO");
+			get => this.QueryBool("TRIG:LEV:AUTO");
 			set => this.Send("TRIG:LEV:AUTO", value);
 		}
 
 		public double Delay
 		{
-			get => this.D("TRIG:DEL");
+			get => this.QueryDouble("TRIG:DEL");
 			set => this.Send("TRIG:DEL", value);
 		}
 
 		public double Holdoff
 		{
-			get => this.D("TRIG:HOLD");
+			get => this.QueryDouble("TRIG:HOLD");
 			set => this.Send("TRIG:HOLD", value);
 		}
 
 		public double Hysteresis
 		{
-			get => this.D("TRIG:HYST");
+			get => this.QueryDouble("TRIG:HYST");
 			set => this.Send("TRIG:HYST", value);
 		}
 
 		public bool OutputEnabled
 		{
-			get => this.B("TRIG:OUTP");
+			get => this.QueryBool("TRIG:OUTP");
 			set => this.Send("TRIG:OUTP", value);
 		}
 
 		public IxnoTecTriggerSlopeEnum Slope
 		{
-			get => this.E<IxnoTecTriggerSlopeEnum>("TRIG:SLOP");
+			get => this.QueryEnum<IxnoTecTriggerSlopeEnum>("TRIG:SLOP");
 			set => this.Send("TRIG:SLOP", value);
 		}
 
@@ -238,23 +238,23 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public IIxnoTecMemory Memory => this;
 
-		public string CalCatalog => this.S("MEM:CAT:CAL");
+		public string CalCatalog => this.QueryString("MEM:CAT:CAL");
 
-		public string CalCatalogAll => this.S("MEM:CAT:CAL:ALL");
+		public string CalCatalogAll => this.QueryString("MEM:CAT:CAL:ALL");
 
-		public double FreqPoints => this.D("MEM:FREQ:POIN");
+		public double FreqPoints => this.QueryDouble("MEM:FREQ:POIN");
 
-		public double get_SaveRecallRegisterAvailable(int Register) => this.D("MEM:SREG:AVA", Register);
+		public double get_SaveRecallRegisterAvailable(int Register) => this.QueryDouble("MEM:SREG:AVA", Register);
 
-		public string SaveRecallRegisterState => this.S("MEM:SREG:STAT");
+		public string SaveRecallRegisterState => this.QueryString("MEM:SREG:STAT");
 
-		public string SaveRecalRegisterNames => this.S("MEM:SREG:NAM");
+		public string SaveRecalRegisterNames => this.QueryString("MEM:SREG:NAM");
 
-		public string get_SaveRecallRegisterList(int Table) => this.S("MEM:SREG:LIST", Table);
+		public string get_SaveRecallRegisterList(int Table) => this.QueryString("MEM:SREG:LIST", Table);
 
 		public void GetFreeMemory(CyPowerMeterMemoryEnum Type, ref int FreeMemory)
 		{
-			FreeMemory = this.I("MEM:FREE", Type);
+			FreeMemory = this.QueryInt("MEM:FREE", Type);
 		}
 
 		public void ClearContents(int Register, string Password)
@@ -267,7 +267,7 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("MEM:TABL:CLE", Table);
 		}
 
-		public short GetRegisterNumber(string Name) => (short)this.I("MEM:SREG:NUMB", Name);
+		public short GetRegisterNumber(string Name) => (short)this.QueryInt("MEM:SREG:NUMB", Name);
 
 		public void AssignName(string Name, short SourceRegister, int DestinationRegister)
 		{
@@ -344,11 +344,11 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("*SAV", StateNumber);
 		}
 
-		public string SerialNumber => this.S("SYST:SNUM");
+		public string SerialNumber => this.QueryString("SYST:SNUM");
 
-		public string SocketNumber => this.S("SYST:COMM:SOCK");
+		public string SocketNumber => this.QueryString("SYST:COMM:SOCK");
 
-		public string Version => this.S("SYST:VERS");
+		public string Version => this.QueryString("SYST:VERS");
 
 		/// <summary>How long the driver waits for the instrument's response (0: no limit).</summary>
 		public int TimeoutMilliseconds

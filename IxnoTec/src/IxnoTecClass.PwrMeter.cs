@@ -40,7 +40,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public IviPwrMeterUnitsEnum Units
 		{
-			get => this.E<IviPwrMeterUnitsEnum>("UNIT:POW");
+			get => this.QueryEnum<IviPwrMeterUnitsEnum>("UNIT:POW");
 			set => this.Send("UNIT:POW", value);
 		}
 
@@ -49,13 +49,13 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("CAL:ZERO:ALL");
 		}
 
-		IviPwrMeterZeroStatusEnum IIviPwrMeterChannels.IsZeroComplete() => this.E<IviPwrMeterZeroStatusEnum>("CAL:ZERO:STAT");
+		IviPwrMeterZeroStatusEnum IIviPwrMeterChannels.IsZeroComplete() => this.QueryEnum<IviPwrMeterZeroStatusEnum>("CAL:ZERO:STAT");
 
-		IxnoTecZeroStatusEnum IIxnoTecChannels.IsZeroComplete() => this.E<IxnoTecZeroStatusEnum>("CAL:ZERO:STAT");
+		IxnoTecZeroStatusEnum IIxnoTecChannels.IsZeroComplete() => this.QueryEnum<IxnoTecZeroStatusEnum>("CAL:ZERO:STAT");
 
-		IviPwrMeterCalibrationStatusEnum IIviPwrMeterChannels.IsCalibrationComplete() => this.E<IviPwrMeterCalibrationStatusEnum>("CAL:STAT");
+		IviPwrMeterCalibrationStatusEnum IIviPwrMeterChannels.IsCalibrationComplete() => this.QueryEnum<IviPwrMeterCalibrationStatusEnum>("CAL:STAT");
 
-		IxnoTecCalibrationStatusEnum IIxnoTecChannels.IsCalibrationComplete() => this.E<IxnoTecCalibrationStatusEnum>("CAL:STAT");
+		IxnoTecCalibrationStatusEnum IIxnoTecChannels.IsCalibrationComplete() => this.QueryEnum<IxnoTecCalibrationStatusEnum>("CAL:STAT");
 
 		#endregion
 
@@ -76,17 +76,17 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("MEAS:CONF", Operator, Operand1, Operand2);
 		}
 
-		public double Fetch() => this.D("FETC");
+		public double Fetch() => this.QueryDouble("FETC");
 
-		public double FetchChannel(string ChannelName) => this.D("FETC:CHAN", ChannelName);
+		public double FetchChannel(string ChannelName) => this.QueryDouble("FETC:CHAN", ChannelName);
 
 		public double Read(int MaxTimeMilliseconds) => this.Reading("READ", MaxTimeMilliseconds);
 
 		public double ReadChannel(string ChannelName, int MaxTimeMilliseconds) => this.Reading("READ:CHAN", MaxTimeMilliseconds, ChannelName);
 
-		public IviPwrMeterMeasurementStatusEnum IsMeasurementComplete() => this.E<IviPwrMeterMeasurementStatusEnum>("MEAS:STAT");
+		public IviPwrMeterMeasurementStatusEnum IsMeasurementComplete() => this.QueryEnum<IviPwrMeterMeasurementStatusEnum>("MEAS:STAT");
 
-		public IviPwrMeterResultRangeEnum QueryResultRangeType(double MeasurementValue) => (IviPwrMeterResultRangeEnum)this.I("MEAS:RANG", MeasurementValue);
+		public IviPwrMeterResultRangeEnum QueryResultRangeType(double MeasurementValue) => (IviPwrMeterResultRangeEnum)this.QueryInt("MEAS:RANG", MeasurementValue);
 
 		public void SendSoftwareTrigger()
 		{
@@ -99,7 +99,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public IviPwrMeterTriggerSourceEnum Source
 		{
-			get => this.E<IviPwrMeterTriggerSourceEnum>("TRIG:SOUR");
+			get => this.QueryEnum<IviPwrMeterTriggerSourceEnum>("TRIG:SOUR");
 			set => this.Send("TRIG:SOUR", value);
 		}
 
@@ -113,19 +113,19 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public string EventSource
 		{
-			get => this.S("TRIG:ESRC");
+			get => this.QueryString("TRIG:ESRC");
 			set => this.Send("TRIG:ESRC", value);
 		}
 
 		public double Level
 		{
-			get => this.D("TRIG:LEV");
+			get => this.QueryDouble("TRIG:LEV");
 			set => this.Send("TRIG:LEV", value);
 		}
 
 		IviPwrMeterInternalTriggerSlopeEnum IIviPwrMeterInternalTrigger.Slope
 		{
-			get => this.E<IviPwrMeterInternalTriggerSlopeEnum>("TRIG:SLOP");
+			get => this.QueryEnum<IviPwrMeterInternalTriggerSlopeEnum>("TRIG:SLOP");
 			set => this.Send("TRIG:SLOP", value);
 		}
 
@@ -141,19 +141,19 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool Enabled
 		{
-			get => this.B("ROSC:STAT");
+			get => this.QueryBool("ROSC:STAT");
 			set => this.Send("ROSC:STAT", value);
 		}
 
 		public double Frequency
 		{
-			get => this.D("ROSC:FREQ");
+			get => this.QueryDouble("ROSC:FREQ");
 			set => this.Send("ROSC:FREQ", value);
 		}
 
 		double IIviPwrMeterReferenceOscillator.Level
 		{
-			get => this.D("ROSC:LEV");
+			get => this.QueryDouble("ROSC:LEV");
 			set => this.Send("ROSC:LEV", value);
 		}
 

@@ -337,7 +337,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public void SelfTest(ref int TestResult, ref string TestMessage)
 		{
-			TestResult = this.I("*TST");
+			TestResult = this.QueryInt("*TST");
 			TestMessage = TestResult == 0 ? "Self-test passed." : "Self-test failed.";
 		}
 

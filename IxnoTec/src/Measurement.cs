@@ -17,43 +17,43 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public CyPowerMeterMeasurementChannelEnum Feed1Channel
 		{
-			get => this.E<CyPowerMeterMeasurementChannelEnum>("FEED1:CHAN");
+			get => this.QueryEnum<CyPowerMeterMeasurementChannelEnum>("FEED1:CHAN");
 			set => this.Send("FEED1:CHAN", value);
 		}
 
 		public CyPowerMeterMeasurementTypeEnum Feed1Type
 		{
-			get => this.E<CyPowerMeterMeasurementTypeEnum>("FEED1:TYPE");
+			get => this.QueryEnum<CyPowerMeterMeasurementTypeEnum>("FEED1:TYPE");
 			set => this.Send("FEED1:TYPE", value);
 		}
 
 		public CyPowerMeterMeasurementGateEnum Feed1Gate
 		{
-			get => this.E<CyPowerMeterMeasurementGateEnum>("FEED1:GATE");
+			get => this.QueryEnum<CyPowerMeterMeasurementGateEnum>("FEED1:GATE");
 			set => this.Send("FEED1:GATE", value);
 		}
 
 		public CyPowerMeterMeasurementChannelEnum Feed2Channel
 		{
-			get => this.E<CyPowerMeterMeasurementChannelEnum>("FEED2:CHAN");
+			get => this.QueryEnum<CyPowerMeterMeasurementChannelEnum>("FEED2:CHAN");
 			set => this.Send("FEED2:CHAN", value);
 		}
 
 		public CyPowerMeterMeasurementTypeEnum Feed2Type
 		{
-			get => this.E<CyPowerMeterMeasurementTypeEnum>("FEED2:TYPE");
+			get => this.QueryEnum<CyPowerMeterMeasurementTypeEnum>("FEED2:TYPE");
 			set => this.Send("FEED2:TYPE", value);
 		}
 
 		public CyPowerMeterMeasurementGateEnum Feed2Gate
 		{
-			get => this.E<CyPowerMeterMeasurementGateEnum>("FEED2:GATE");
+			get => this.QueryEnum<CyPowerMeterMeasurementGateEnum>("FEED2:GATE");
 			set => this.Send("FEED2:GATE", value);
 		}
 
 		public CyPowerMeterMeasurementOperationEnum Operation
 		{
-			get => this.E<CyPowerMeterMeasurementOperationEnum>("OPER");
+			get => this.QueryEnum<CyPowerMeterMeasurementOperationEnum>("OPER");
 			set => this.Send("OPER", value);
 		}
 
@@ -73,9 +73,9 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Feed2Gate = Feed2Gate;
 		}
 
-		public string QueryConfiguration => this.S("CONF");
+		public string QueryConfiguration => this.QueryString("CONF");
 
-		public string ExpressionCatalog => this.S("EXPR:CAT");
+		public string ExpressionCatalog => this.QueryString("EXPR:CAT");
 
 		public void ConfigureScalarPower(double Frequency, double Offset, string Expression)
 		{
@@ -84,31 +84,31 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public CyPowerMeterMeasurementUnitsEnum Units
 		{
-			get => this.E<CyPowerMeterMeasurementUnitsEnum>("UNIT");
+			get => this.QueryEnum<CyPowerMeterMeasurementUnitsEnum>("UNIT");
 			set => this.Send("UNIT", value);
 		}
 
 		public CyPowerMeterMeasurementRatioUnitsEnum RatioUnits
 		{
-			get => this.E<CyPowerMeterMeasurementRatioUnitsEnum>("RAT:UNIT");
+			get => this.QueryEnum<CyPowerMeterMeasurementRatioUnitsEnum>("RAT:UNIT");
 			set => this.Send("RAT:UNIT", value);
 		}
 
 		public int Resolution
 		{
-			get => this.I("RES");
+			get => this.QueryInt("RES");
 			set => this.Send("RES", value);
 		}
 
 		public double Offset
 		{
-			get => this.D("OFFS");
+			get => this.QueryDouble("OFFS");
 			set => this.Send("OFFS", value);
 		}
 
 		public bool OffsetEnabled
 		{
-			get => this.B("OFFS:STAT");
+			get => this.QueryBool("OFFS:STAT");
 			set => this.Send("OFFS:STAT", value);
 		}
 
@@ -120,7 +120,7 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool RelativeEnabled
 		{
-			get => this.B("REL:STAT");
+			get => this.QueryBool("REL:STAT");
 			set => this.Send("REL:STAT", value);
 		}
 
@@ -134,25 +134,25 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public bool LimitEnabled
 		{
-			get => this.B("LIM:STAT");
+			get => this.QueryBool("LIM:STAT");
 			set => this.Send("LIM:STAT", value);
 		}
 
 		public double LimitLower
 		{
-			get => this.D("LIM:LOW");
+			get => this.QueryDouble("LIM:LOW");
 			set => this.Send("LIM:LOW", value);
 		}
 
 		public double LimitUpper
 		{
-			get => this.D("LIM:UPP");
+			get => this.QueryDouble("LIM:UPP");
 			set => this.Send("LIM:UPP", value);
 		}
 
 		public CyPowerMeterMeasurementLimitAutoClearEnum LimitAutoClear
 		{
-			get => this.E<CyPowerMeterMeasurementLimitAutoClearEnum>("LIM:ACL");
+			get => this.QueryEnum<CyPowerMeterMeasurementLimitAutoClearEnum>("LIM:ACL");
 			set => this.Send("LIM:ACL", value);
 		}
 
@@ -164,9 +164,9 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.LimitAutoClear = AutoClear;
 		}
 
-		public bool LimitFail => this.B("LIM:FAIL");
+		public bool LimitFail => this.QueryBool("LIM:FAIL");
 
-		public int LimitFails => this.I("LIM:FCO");
+		public int LimitFails => this.QueryInt("LIM:FCO");
 
 		public void ClearLimitFails()
 		{
@@ -184,8 +184,8 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public double Measure(int TimeoutMilliseconds) => this.Reading("MEAS", TimeoutMilliseconds);
 
-		public double[] FetchBuffer() => this.A("FETC:ARR");
+		public double[] FetchBuffer() => this.QueryList("FETC:ARR");
 
-		public double[] ReadBuffer() => this.A("READ:ARR");
+		public double[] ReadBuffer() => this.QueryList("READ:ARR");
 	}
 }

@@ -32,32 +32,32 @@ namespace FENVIRIX.IxnoTec.Interop
 			return this.Session.Query(this.prefix + header + "?" + Arguments(args));
 		}
 
-		protected double D(string header, params object[] args)
+		protected double QueryDouble(string header, params object[] args)
 		{
 			return ParseDouble(this.Ask(header, args));
 		}
 
-		protected int I(string header, params object[] args)
+		protected int QueryInt(string header, params object[] args)
 		{
 			return int.Parse(this.Ask(header, args).Trim(), CultureInfo.InvariantCulture);
 		}
 
-		protected bool B(string header)
+		protected bool QueryBool(string header)
 		{
-			return this.I(header) != 0;
+			return this.QueryInt(header) != 0;
 		}
 
-		protected T E<T>(string header) where T : struct, Enum
+		protected T QueryEnum<T>(string header) where T : struct, Enum
 		{
-			return (T)Enum.ToObject(typeof(T), this.I(header));
+			return (T)Enum.ToObject(typeof(T), this.QueryInt(header));
 		}
 
-		protected string S(string header, params object[] args)
+		protected string QueryString(string header, params object[] args)
 		{
 			return Unquote(this.Ask(header, args));
 		}
 
-		protected double[] A(string header, params object[] args)
+		protected double[] QueryList(string header, params object[] args)
 		{
 			return ParseList(this.Ask(header, args));
 		}

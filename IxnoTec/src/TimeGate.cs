@@ -12,13 +12,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public double Start
 		{
-			get => this.D("STAR");
+			get => this.QueryDouble("STAR");
 			set => this.Send("STAR", value);
 		}
 
 		public double Length
 		{
-			get => this.D("LENG");
+			get => this.QueryDouble("LENG");
 			set => this.Send("LENG", value);
 		}
 
@@ -28,15 +28,15 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Length = Length;
 		}
 
-		public double StartMax => this.D("STAR:MAX");
+		public double StartMax => this.QueryDouble("STAR:MAX");
 
-		public double StartMin => this.D("STAR:MIN");
+		public double StartMin => this.QueryDouble("STAR:MIN");
 
-		public double LengthMax => this.D("LENG:MAX");
+		public double LengthMax => this.QueryDouble("LENG:MAX");
 
-		public double LengthMin => this.D("LENG:MIN");
+		public double LengthMin => this.QueryDouble("LENG:MIN");
 
-		public double GetAutoGatingMarker(IxnoTecGateEnum Gate, IxnoTecAutoGatingMarkerReferenceEnum Marker) => this.D($"GATE{(int)Gate}:MARK{(int)Marker}");
+		public double GetAutoGatingMarker(IxnoTecGateEnum Gate, IxnoTecAutoGatingMarkerReferenceEnum Marker) => this.QueryDouble($"GATE{(int)Gate}:MARK{(int)Marker}");
 
 		public void SetAutoGatingMarker(IxnoTecGateEnum Gate, IxnoTecAutoGatingMarkerReferenceEnum Marker, double Value)
 		{
@@ -48,6 +48,6 @@ namespace FENVIRIX.IxnoTec.Interop
 			this.Send("TYPE", GatingType);
 		}
 
-		public short GetGatingType => (short)this.I("TYPE");
+		public short GetGatingType => (short)this.QueryInt("TYPE");
 	}
 }

@@ -14,13 +14,13 @@ namespace FENVIRIX.IxnoTec.Interop
 
 		public IxnoTecWindowFormatEnum Format
 		{
-			get => this.E<IxnoTecWindowFormatEnum>("FORM");
+			get => this.QueryEnum<IxnoTecWindowFormatEnum>("FORM");
 			set => this.Send("FORM", value);
 		}
 
 		public IxnoTecWindowMeasurementEnum SelectedMeasurement
 		{
-			get => this.E<IxnoTecWindowMeasurementEnum>("MEAS");
+			get => this.QueryEnum<IxnoTecWindowMeasurementEnum>("MEAS");
 			set => this.Send("MEAS", value);
 		}
 
